@@ -10,5 +10,5 @@ for i in {1..20}; do A=$(pgrep -P $L -f 'Agent\.exe') && break; sleep 0.5; done
 check test -n "$A"
 kill $L $A
 D=$(mktemp -d) && cp $B/Zentevio.Agent.RunOnce.exe $D
-timeout 20 mono $D/Zentevio.Agent.RunOnce.exe; check test $? = 0; rm -r $D
+for X in 1 2; do timeout 20 mono $D/Zentevio.Agent.RunOnce.exe; check test $? = 0; cp /bin/true $D/Zentevio.Agent.exe; done; rm -r $D
 echo "$pass passed, $fail failed"; ((!fail))

@@ -23,7 +23,7 @@ namespace Zentevio.Agent.RunOnce {
                         var process = Process.Start(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), Settings.Default.ExecutableName));
                         // If the start fails, the empty catch ends the work, so the waiting window
                         // still closes.
-                        while (process.MainWindowHandle == IntPtr.Zero) {
+                        while (process.MainWindowHandle == IntPtr.Zero && !process.HasExited) {
                             Application.DoEvents();
                         }
                     }
