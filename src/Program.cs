@@ -16,7 +16,7 @@ namespace Zentevio.Agent.RunOnce {
             var frm = new WaitForm();
             try {
                 var worker = new BackgroundWorker();
-                worker.DoWork += (x, y) => {
+                worker.DoWork += (sender, e) => {
                     try {
                         // The agent is resolved from the launcher's own folder, not the current
                         // directory, so it starts correctly from a shortcut.
@@ -30,7 +30,7 @@ namespace Zentevio.Agent.RunOnce {
                     catch { }
                 };
                 // Closing the window ends ShowDialog below, which lets Main return.
-                worker.RunWorkerCompleted += (x, y) => {
+                worker.RunWorkerCompleted += (sender, e) => {
                     if (frm != null)
                         frm.Close();
                 };
